@@ -80,6 +80,7 @@ public class menu : MonoBehaviour {
 	void playscene()
     {
 		Time.timeScale = 1; 
+		pausebool = false;
 		// Each round runs for 30 on TimeClass.myTimer; replay and loading set the same value.
 		TimeClass.myTimer = 30;
 		RotateWheel.gameover = false;
@@ -820,6 +821,7 @@ public	void spinnerzero()
 		loadingscreen.SetActive (false);
 
 		Time.timeScale = 1; 
+		pausebool = false;
 		TimeClass.myTimer = 30;
 		RotateWheel.gameover = false;
 		spinners.SetActive (true);

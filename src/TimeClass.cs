@@ -172,6 +172,15 @@ public class TimeClass : MonoBehaviour
 
 
 
+        // Level 9
+
+        else if (Application.loadedLevel == 9)
+        {
+            PlayerPrefs.SetString("LevelToLoad", "level10");
+            Invoke("nextlevel", 0.5f);
+            PlayerPrefs.Save();
+        }
+
         // Level 10
 
         else if (Application.loadedLevel == 10)

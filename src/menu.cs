@@ -321,10 +321,8 @@ public	void spinnerzero()
 			PlayerPrefs.Save ();
 			
 			
-			// Reads "Spin1" but writes "spin1"; PlayerPrefs keys are case-sensitive, so this check
-			// and this write touch different keys.
 			if (PlayerPrefs.GetInt ("Spin1") == 0) {
-				PlayerPrefs.SetInt ("spin1" , 1);
+				PlayerPrefs.SetInt ("Spin1" , 1);
 				
 				
 				
@@ -358,9 +356,8 @@ public	void spinnerzero()
 			GetComponent<AudioSource>().PlayOneShot(buttonclick , 5f );
 			PlayerPrefs.Save ();
 
-			// Same key-case difference as spinner1: "Spin2" is read but "spin2" is written.
 			if (PlayerPrefs.GetInt ("Spin2") == 0) {
-				PlayerPrefs.SetInt ("spin2" , 1);
+				PlayerPrefs.SetInt ("Spin2" , 1);
 			
 				PlayerPrefs.Save ();
 				SpinnerSelection.cashamount -= 90000;
@@ -807,6 +804,7 @@ public	void spinnerzero()
 			AdsManager.Instance.Nativeamediumdestroy();
 			menupanel.SetActive(false);
 			loadingscreen.SetActive(true);
+			Time.timeScale = 1;
 			Invoke("loading" , 3);
 			GetComponent<AudioSource>().PlayOneShot(buttonclick , 5f );
 			AdsManager.Instance.ShowInterstitial();

@@ -38,9 +38,7 @@ public static class GameScene
 		mn.spinsound = m.AddComponent<AudioSource> ();
 		mn.buttonclick = new AudioClip ();
 
-		for (int i = 1; i <= 3; i++)
-			Make ("Background" + i, null);
-		st.backgrounds = new[] { Find ("Background1"), Find ("Background2"), Find ("Background3") };
+		st.backgrounds = new[] { Make ("Background1", null), Make ("Background2", null), Make ("Background3", null) };
 		mn.menupanel = Make ("MenuPanel", canvas);
 		mn.store = Make ("Store", canvas);
 		mn.NotEnoughCash = Make ("NotEnoughCash", mn.store);

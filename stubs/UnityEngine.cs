@@ -196,7 +196,7 @@ namespace UnityEngine
 		static SortedDictionary<string, object> Prefs {
 			get {
 				if (prefs == null)
-					UseFile (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "spinner-game", "playerprefs.txt"));
+					UseFile (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "spinner-game", "playerprefs.txt"));
 				return prefs;
 			}
 		}

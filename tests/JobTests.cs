@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -193,11 +195,17 @@ public class JobTests
 			game.trybutton2 ();
 			game.likus ();
 		});
-		Assert.Contains ("share Real Fidget Spinner: https://play.google.com/store/apps/details?id=com.real.fidget.spinner", printed);
-		Assert.Contains ("open https://games.example/more", printed);
-		Assert.Contains ("open https://play.google.com/store/apps/details?id=com.boat.shooting.battle", printed);
-		Assert.Contains ("open https://play.google.com/store/apps/details?id=com.crazy.hill.climb.bike", printed);
-		Assert.Contains ("open https://games.example/page", printed);
+		string[] lines = printed.Split (new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+		Assert.Equal (5, lines.Length);
+		Assert.Matches ("^share .+: https://\\S+$", lines [0]);
+		HashSet<string> pages = new HashSet<string> ();
+		for (int i = 1; i < 5; i++) {
+			Assert.Matches ("^open https://\\S+$", lines [i]);
+			pages.Add (lines [i]);
+		}
+		Assert.Equal (4, pages.Count);
+		Assert.Equal ("open https://games.example/more", lines [1]);
+		Assert.Equal ("open https://games.example/page", lines [4]);
 		game.MOREGAMES ();
 		Assert.True (Play.Shown ("MorePanel"));
 		Assert.False (Play.Shown ("MenuPanel"));

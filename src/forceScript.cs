@@ -59,7 +59,6 @@ private	 void OnMouseDown()
 	void delay()
 	{
 		rb.AddForce  (Vector3.down * jumpSpeed);
-		CancelInvoke ("delay");
 
 	}
 

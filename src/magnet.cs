@@ -40,6 +40,10 @@ public class magnet : MonoBehaviour {
 			{
 				inside = false;
 			}
+		}
+
+		void FixedUpdate ()
+		{
 		if (inside == true) {
 
 			Vector3 toCentre = magnet1.position - transform.position;

@@ -122,8 +122,8 @@ public class menu : MonoBehaviour {
 			menupanel.SetActive (false);
 			RotateWheel.gameover = true;
 			spinsound.enabled = false;
-			storebool = false;
 			menuback();
+			storebool = false;
 		
 
 		}
@@ -286,6 +286,7 @@ public class menu : MonoBehaviour {
 				backbutton.SetActive (false);
 				GetComponent<AudioSource> ().PlayOneShot (buttonclick, 5f);
 			}
+			storebool = false;
 		}
 
 

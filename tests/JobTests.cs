@@ -143,6 +143,8 @@ public class JobTests
 		game.menuback ();
 		Assert.False (Play.Shown ("Store"));
 		Assert.True (Play.Shown ("MenuPanel"));
+		Program.Key (KeyCode.Escape);
+		Assert.True (Play.Shown ("TryGames"));
 	}
 
 	[Fact]
@@ -279,25 +281,29 @@ public class JobTests
 		Engine.Send (ball.gameObject, "OnMouseDown");
 		Program.Wait (0.02f);
 		Assert.Equal (5, ball.velocity.y);
+		Input.Press (KeyCode.Space);
+		Program.Wait (0.1f);
+		Input.Release (KeyCode.Space);
+		Program.Wait (0.6f);
+		Assert.Equal (5, ball.velocity.y);
 	}
 
 	[Fact]
-	public void Leaving_a_trigger_after_entering_the_magnet_pulls_the_ball_toward_it ()
+	public void The_magnet_pulls_the_ball_toward_it_each_step_while_it_is_inside ()
 	{
 		Play.Start ();
 		Rigidbody ball = Play.Script<Rigidbody> ("Ball");
-		Collider magnet = Play.Script<Collider> ("Magnet"), other = Play.Script<Collider> ("ScoreSensor");
-		Engine.Send (ball.gameObject, "OnTriggerExit", other);
+		Collider magnet = Play.Script<Collider> ("Magnet");
+		Engine.Send (ball.gameObject, "OnTriggerEnter", Play.Script<Collider> ("ScoreSensor"));
 		Program.Wait (0.02f);
 		Assert.Equal (0, ball.velocity.y);
 		Engine.Send (ball.gameObject, "OnTriggerEnter", magnet);
-		Engine.Send (ball.gameObject, "OnTriggerExit", other);
-		Program.Wait (0.02f);
-		Assert.Equal (100 * 3 * 0.4f / 1000, ball.velocity.y, 4);
+		Program.Wait (0.04f);
+		Assert.Equal (2 * 100 * 3 * 0.4f / 1000, ball.velocity.y, 3);
 		Engine.Send (ball.gameObject, "OnTriggerExit", magnet);
-		Engine.Send (ball.gameObject, "OnTriggerExit", other);
+		float speed = ball.velocity.y;
 		Program.Wait (0.02f);
-		Assert.Equal (100 * 3 * 0.4f / 1000, ball.velocity.y, 4);
+		Assert.Equal (speed, ball.velocity.y);
 	}
 
 	[Fact]

@@ -46,6 +46,7 @@ public class MenuRules
 		Program.Key (KeyCode.Escape);
 		Assert.False (Play.Shown ("Store") || game.storebool);
 		Assert.True (Play.Shown ("MenuPanel"));
+		Assert.Equal (1, Time.timeScale);
 
 		game = Play.Round ();
 		game.storebox ();

@@ -359,7 +359,7 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Each physics step a force changes the velocity by force/mass, and the velocity moves the body.</summary>
+	/// <summary>A force acts over the physics step, as ForceMode.Force: the velocity changes by force/mass times the step, and the velocity moves the body.</summary>
 	public class Rigidbody : Component
 	{
 		public float mass = 1;
@@ -370,7 +370,7 @@ namespace UnityEngine
 
 		internal void Step (float seconds)
 		{
-			velocity = velocity + force * (1 / mass);
+			velocity = velocity + force * (seconds / mass);
 			force = Vector3.zero;
 			transform.position = transform.position + velocity * seconds;
 		}

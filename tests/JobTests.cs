@@ -274,18 +274,18 @@ public class JobTests
 		Program.Wait (0.4f);
 		Assert.Equal (1, ball.mass);
 		Program.Key (KeyCode.Space);
-		Assert.Equal (5, ball.velocity.y);
+		Assert.Equal (0.1f, ball.velocity.y, 4);
 		Program.Wait (0.6f);
 		Assert.Equal (0, ball.velocity.y);
-		Assert.True (ball.transform.position.y > 2);
+		Assert.Equal (0.05f, ball.transform.position.y, 2);
 		Engine.Send (ball.gameObject, "OnMouseDown");
 		Program.Wait (0.02f);
-		Assert.Equal (5, ball.velocity.y);
+		Assert.Equal (0.1f, ball.velocity.y, 4);
 		Input.Press (KeyCode.Space);
 		Program.Wait (0.1f);
 		Input.Release (KeyCode.Space);
 		Program.Wait (0.6f);
-		Assert.Equal (5, ball.velocity.y);
+		Assert.Equal (0.1f, ball.velocity.y, 4);
 	}
 
 	[Fact]
@@ -299,7 +299,7 @@ public class JobTests
 		Assert.Equal (0, ball.velocity.y);
 		Engine.Send (ball.gameObject, "OnTriggerEnter", magnet);
 		Program.Wait (0.04f);
-		Assert.Equal (2 * 100 * 3 * 0.4f / 1000, ball.velocity.y, 3);
+		Assert.Equal (2 * 100 * 3 * 0.4f * 0.02f / 1000, ball.velocity.y, 4);
 		Engine.Send (ball.gameObject, "OnTriggerExit", magnet);
 		float speed = ball.velocity.y;
 		Program.Wait (0.02f);

@@ -123,7 +123,6 @@ public class menu : MonoBehaviour {
 			RotateWheel.gameover = true;
 			spinsound.enabled = false;
 			menuback();
-			storebool = false;
 		
 
 		}

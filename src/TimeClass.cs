@@ -74,7 +74,7 @@ public class TimeClass : MonoBehaviour
     {
         // Only argument 1, the seconds, is formatted, padded to two digits, so 7 shows as "07".
         textTime = string.Format("{1:00}", minutes, seconds, fraction);
-        time.text = string.Empty + textTime.ToString();
+        time.text = textTime;
     }
 
     void reset()

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of the game, through the scene as the example lays it out.</summary>
-public class JobTests
+/// <summary>One test for each thing the game does, played through the scene as the example lays it out.</summary>
+public class GameTests
 {
 	[Fact]
 	public void Start_opens_the_main_menu_with_its_ads_and_cash_from_buget ()
